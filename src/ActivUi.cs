@@ -17,20 +17,20 @@ namespace QuadaNex {
 	        Red = Color.FromArgb(255, 92, 102), Amber = Color.FromArgb(255, 178, 64);
 
 	    /// <summary>
-	    /// This is the multiplier used by ToPixels. At 1.5, ToPixels(3) is 4.5, which Math.Round
+	    /// This is the multiplier used by S. At 1.5, S(3) is 4.5, which Math.Round
 	    /// turns into 4 (half to even). At 2 it is 6.
 	    /// </summary>
-	    public static float UiScale = 1f;
+	    public static float K = 1f;
 
 	    public static string BuyLabel(Item it) {
 	        // With no price the result is only the label. Otherwise two spaces separate the label
 	        // from the price.
-	        return Translate("b.buy") + (string.IsNullOrEmpty(it.Price) ? "" : "  " + it.Price);
+	        return T("b.buy") + (string.IsNullOrEmpty(it.Price) ? "" : "  " + it.Price);
 	    }
 
-	    public static int ToPixels(float v) { return (int)Math.Round(v * UiScale); }
+	    public static int S(float v) { return (int)Math.Round(v * K); }
 
-	    public static Font GetFont(float size, bool semi = false, FontStyle st = FontStyle.Regular) {
+	    public static Font F(float size, bool semi = false, FontStyle st = FontStyle.Regular) {
 	        return Lang.F(size, semi, st);
 	    }
 
@@ -42,7 +42,7 @@ namespace QuadaNex {
 	        return new Font(semibold ? "Segoe UI Semibold" : "Segoe UI", size, semibold ? FontStyle.Regular : st);
 	    }
 
-	    public static string Translate(string k) { return Lang.T(k); }
+	    public static string T(string k) { return Lang.T(k); }
 
 	    public static Pill Btn(string text, Color c, bool filled) {
 	        return new Pill { Text = text, Accent = c, Filled = filled };
@@ -107,7 +107,7 @@ namespace QuadaNex {
 	        SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.StandardClick
 	            | ControlStyles.Selectable | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 	        Cursor = Cursors.Hand;
-	        Font = Ui.GetFont(9f, true);
+	        Font = Ui.F(9f, true);
 	        TabStop = true;
 	    }
 
@@ -179,8 +179,8 @@ namespace QuadaNex {
 	        // Filled pills are inset by 3 scaled pixels so the glow and pulse drawn outside the
 	        // body stay inside the control. Outlines use 0.5 so a one-pixel stroke lands on whole
 	        // pixels.
-	        float inset = Filled ? Ui.ToPixels(3f) : 0.5f;
-	        float press = down ? Ui.ToPixels(1.5f) : 0f;
+	        float inset = Filled ? Ui.S(3f) : 0.5f;
+	        float press = down ? Ui.S(1.5f) : 0f;
 	        RectangleF r = new RectangleF(inset + press, inset + press,
 	            Width - 1 - 2f * (inset + press), Height - 1 - 2f * (inset + press));
 	        Color accent = Enabled ? Accent : Ui.Dim;

@@ -95,7 +95,7 @@ namespace QuadaNex {
         }
 
         // Every Resolume app installed for this user: Arena and/or Avenue.
-        static List<string> AppRoots() {
+        public static List<string> AppRoots() {
             var roots = new List<string>();
             string docs = null;
             try { docs = Environment.GetFolderPath(Environment.SpecialFolder.Personal); }
@@ -248,16 +248,22 @@ namespace QuadaNex {
                 // A local override always wins and is turned into a file: URI from a full path.
                 if (Override.Length > 0)
                     return new Uri(Path.GetFullPath(Override)).AbsoluteUri;
-                foreach (string file in new[] { Path.Combine(Lic.Here, "lansalio-hub-links.txt"),
-                                                Path.Combine(Lic.AppData, "lansalio-hub-links.txt") })
-                    try {
-                        if (!File.Exists(file)) continue;
-                        foreach (string wanted in File.ReadAllLines(file))
-                            if (wanted.Trim().StartsWith("catalog=", StringComparison.OrdinalIgnoreCase))
-                                return wanted.Trim().Substring(8).Trim();
-                    } catch (Exception) { /* keep looking */ }
-                return DefaultUrl;
+                return Link("catalog=", DefaultUrl);
             }
+        }
+
+        // The first "name=" line of lansalio-hub-links.txt beside the program, else in AppData;
+        // "activate=" moves the licence service the same way.
+        public static string Link(string name, string fallback) {
+            foreach (string file in new[] { Path.Combine(Lic.Here, "lansalio-hub-links.txt"),
+                                            Path.Combine(Lic.AppData, "lansalio-hub-links.txt") })
+                try {
+                    if (!File.Exists(file)) continue;
+                    foreach (string wanted in File.ReadAllLines(file))
+                        if (wanted.Trim().StartsWith(name, StringComparison.OrdinalIgnoreCase))
+                            return wanted.Trim().Substring(name.Length).Trim();
+                } catch (Exception) { /* keep looking */ }
+            return fallback;
         }
 
         public class Entry {

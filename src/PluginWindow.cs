@@ -194,11 +194,11 @@ namespace QuadaNex
                 // Status as text in its own line with the activation dot
                 // beside it.
                 using (Font sf = Ui.F(9f))
-                using (SolidBrush sb = new SolidBrush(RowView.StatusPaint(row.Status)))
+                using (SolidBrush sb = new SolidBrush(row.StatusColor))
                     g.FillEllipse(sb, tx, Ui.S(104), Ui.S(8), Ui.S(8));
                 using (Font stf = Ui.F(9f, true))
-                    TextRenderer.DrawText(g, RowView.StatusWord(row.Status), stf,
-                        new Point(tx + Ui.S(14), Ui.S(99)), RowView.StatusPaint(row.Status));
+                    TextRenderer.DrawText(g, row.StatusText, stf,
+                        new Point(tx + Ui.S(14), Ui.S(99)), row.StatusColor);
                 RowView.WinLogo(g, tx, Ui.S(126), Ui.S(9), Ui.Azure);
                 using (Font tf = Ui.F(8.5f))
                     TextRenderer.DrawText(g, Ui.T(it.IsLoops ? "loops.long" : (it.Mac ? "winmac.long" : "win.long")), tf,

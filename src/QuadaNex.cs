@@ -45,6 +45,16 @@ namespace QuadaNex
             lab(Ui.T("l.mail"));
             mail = new TextBox(); styleBox(mail,false); mail.SetBounds(x,y,W,Ui.S(30)); mail.Text=Store.Get("email"); Controls.Add(mail); y+=Ui.S(48);
 
+            // The machine id that activation sends for the selected plugin; Sync keeps it masked
+            // until SHOW, and COPY hands it over for a support request.
+            lab(Ui.T("l.mid"));
+            idText.AutoSize=false; idText.Font=new System.Drawing.Font("Consolas", 11.5f, System.Drawing.FontStyle.Bold); idText.ForeColor=Ui.Txt; idText.TextAlign=System.Drawing.ContentAlignment.MiddleLeft; idText.SetBounds(x,y,W-Ui.S(200),Ui.S(30)); Controls.Add(idText);
+            Pill showB = Ui.Btn(Ui.T("b.show"),Ui.Dim,false); showB.SetBounds(x+W-Ui.S(192),y,Ui.S(92),Ui.S(30)); Controls.Add(showB);
+            Pill copyB = Ui.Btn(Ui.T("b.copy"),Ui.Azure,false); copyB.SetBounds(x+W-Ui.S(92),y,Ui.S(92),Ui.S(30)); Controls.Add(copyB); y+=Ui.S(44);
+            // Not through Sync, which would put the stored key back over the one being typed.
+            showB.Click += delegate { Item cur = prod.Sel; if (cur == null) return; showId = !showId; showB.Text = Ui.T(showId ? "b.hide" : "b.show"); idText.Text = showId ? Lic.MachineFor(cur.Code) : "XXXX-XXXX-XXXX-XXXX"; };
+            copyB.Click += delegate { Item cur = prod.Sel; if (cur == null) return; string m = Lic.MachineFor(cur.Code); try { Clipboard.SetText(m); } catch (Exception) { } Dark.Msg(Ui.T("msg.copied") + "\r\n\r\n" + m, "LANSALIO TOOLKIT"); };
+
             Pill act = Ui.Btn(Ui.T("b.activate"),Ui.Orange,true); act.Font = Ui.F(11,true); act.SetBounds(x,y,W,Ui.S(42)); Controls.Add(act); y+=Ui.S(50);
             LinkLabel link = new LinkLabel { Text=Ui.T("sr.link"), AutoSize=false, Location=new System.Drawing.Point(x,y), Size=new System.Drawing.Size(W,Ui.S(22)), LinkColor=Ui.Azure, ActiveLinkColor=Ui.Txt, Font=Ui.F(8.5f), TextAlign=System.Drawing.ContentAlignment.MiddleCenter }; Controls.Add(link); y+=Ui.S(32);
             link.LinkClicked += delegate { Item cur = prod.Sel; if (cur != null && SelfResetPrompt.Ask(this, hub, cur, Lic.NormCode(key.Text), (mail.Text??"").Trim())) Sync(); };
