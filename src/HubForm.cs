@@ -59,7 +59,22 @@ namespace QuadaNex
             head.Resize += delegate { Place(); };
             helpP.Click += delegate { Help(null, null); };
             refP.Click += delegate { Reload(); };
-            langP.Click += delegate { LangMenu(); };
+            langP.Click += delegate { langP.ContextMenuStrip.Show(langP, new Point(0, langP.Height)); };
+            langP.ContextMenuStrip = new ContextMenuStrip();
+            Dark.Menu(langP.ContextMenuStrip);
+            foreach (string[] l in Lang.All)
+            {
+                string code = l[0];
+                // Each name in its own script, whatever the current language can show.
+                var mi = new ToolStripMenuItem(l[1]) { Font = Lang.FontFor(code, 10f), Checked = code == Lang.Cur };
+                mi.Click += delegate
+                {
+                    Store.Set("lang", code); Lang.Set(code);
+                    foreach (ToolStripMenuItem x in langP.ContextMenuStrip.Items) x.Checked = x == mi;
+                    Relabel();
+                };
+                langP.ContextMenuStrip.Items.Add(mi);
+            }
 
             chips.Dock = DockStyle.Top; chips.Height = Ui.S(52);
             chips.Changed += Filter;
@@ -101,22 +116,6 @@ namespace QuadaNex
             note.Font = Ui.F(9f);
             Place(); head.Invalidate(); chips.Invalidate();
             Rebuild();
-        }
-
-        void LangMenu()
-        {
-            var m = new ContextMenuStrip();
-            Dark.Menu(m);
-            foreach (string[] l in Lang.All)
-            {
-                string code = l[0];
-                // Each name in its own script, whatever the current language can show.
-                var mi = new ToolStripMenuItem(l[1]) { Font = Lang.FontFor(code, 10f), Checked = code == Lang.Cur };
-                mi.Click += delegate { Store.Set("lang", code); Lang.Set(code); Relabel(); };
-                m.Items.Add(mi);
-            }
-            m.Closed += delegate { BeginInvoke(new Action(m.Dispose)); };
-            m.Show(langP, new Point(0, langP.Height));
         }
 
         void Reload()

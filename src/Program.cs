@@ -308,6 +308,8 @@ namespace QuadaNex
                     f.Controls.Add(rv); f.Show(); rv.Refresh2(); Application.DoEvents();
                     var bmp = new Bitmap(f.ClientSize.Width, f.ClientSize.Height);
                     f.DrawToBitmap(bmp, new Rectangle(Point.Empty, f.ClientSize));
+                    // The row once more on its own: Mono's DrawToBitmap of a form leaves its children out.
+                    rv.DrawToBitmap(bmp, rv.Bounds);
                     bmp.Save(args[1], System.Drawing.Imaging.ImageFormat.Png);
                     f.Close();
                 }
