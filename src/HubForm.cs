@@ -196,7 +196,7 @@ namespace QuadaNex
         public void BundleActivate(Item it)
         {
             Dark.Msg(Lang.T("msg.bundle.how", it.Name), App);
-            OpenLicence(items.FirstOrDefault(i => it.IsBundle && i.Code == it.Bundle[0]));
+            OpenLicence(items.FirstOrDefault(i => i.Code == it.Bundle[0]));
         }
 
         public static void OpenLink(string url)
