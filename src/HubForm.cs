@@ -539,7 +539,7 @@ namespace QuadaNex
 
         bool Forget(string[] codes)
         {
-            return Guard("blk.lic", delegate { foreach (string c in codes) foreach (string p in Lic.LiveLicences(c)) File.Delete(p); });
+            return Guard("blk.lic", delegate { foreach (string c in codes) foreach (string p in Lic.LiveLicences(c)) File.Delete(p); Lic.SyncAllWire(); });
         }
 
         public bool ImportLicence(string path, out string msg)

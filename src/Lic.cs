@@ -143,7 +143,8 @@ namespace QuadaNex
 
         // A Wire patch reads pictures, not files: the licence goes beside each installed .cwired
         // as a PNG whose pixels carry its bytes (4-byte big-endian length, then the bytes, three
-        // to a pixel as R, G, B).
+        // to a pixel as R, G, B). A patch whose plugin holds no licence that verifies loses its
+        // image; the count is of images written.
         public static int SyncAllWire()
         {
             // The scheduled --refresh starts with no feed loaded; the cached copy names the feed's
@@ -153,8 +154,7 @@ namespace QuadaNex
             foreach (Item it in Feed.Merge(Catalog.Load()).Where(i => i.Wire))
             {
                 string lic = LiveLicences(it.Code).FirstOrDefault(p => VerifyFile(p, it.Code));
-                if (lic == null) continue;
-                byte[] data = File.ReadAllBytes(lic);
+                byte[] data = lic == null ? null : File.ReadAllBytes(lic);
                 foreach (string root in Installer.AppRoots())
                 {
                     string fx = Path.Combine(root, "Extra Effects");
@@ -162,7 +162,10 @@ namespace QuadaNex
                     foreach (string patch in Directory.GetFiles(fx, "*.cwired", SearchOption.AllDirectories)
                         .Where(f => Installer.Clean(Path.GetFileNameWithoutExtension(f)) == it.Code))
                     {
-                        WritePng(Path.ChangeExtension(patch, ".licence.png"), data);
+                        string png = Path.ChangeExtension(patch, ".licence.png");
+                        // No licence verifies (it was removed or moved away): its old image goes too.
+                        if (data == null) { File.Delete(png); continue; }
+                        WritePng(png, data);
                         n++;
                     }
                 }

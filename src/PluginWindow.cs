@@ -208,7 +208,7 @@ namespace QuadaNex
 
                 int fy = Ui.S(162);
                 using (Font desc = Ui.F(10.5f))
-                    TextRenderer.DrawText(g, it.Desc, desc, new Rectangle(x, fy, W - 2 * x, Ui.S(56)),
+                    TextRenderer.DrawText(g, Lang.Product(it.Desc), desc, new Rectangle(x, fy, W - 2 * x, Ui.S(56)),
                         Ui.Txt, TextFormatFlags.WordBreak);
                 // Must stay in step with the preview rectangle and the row height used for fh, or
                 // the features overlap the preview or the buttons.
@@ -221,7 +221,7 @@ namespace QuadaNex
                             new Rectangle(x, fy + Ui.S(6), Ui.S(8), Ui.S(8)),
                             Ui.Orange, Ui.Ember, 45f))
                             g.FillEllipse(db, x, fy + Ui.S(6), Ui.S(8), Ui.S(8));
-                        TextRenderer.DrawText(g, s, ff, new Point(x + Ui.S(18), fy), Ui.Dim);
+                        TextRenderer.DrawText(g, Lang.Product(s), ff, new Point(x + Ui.S(18), fy), Ui.Dim);
                         fy += Ui.S(26);
                     }
 

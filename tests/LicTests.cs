@@ -91,8 +91,10 @@ namespace Tests
         [Fact]
         public void RefreshLogsItsWireCount()
         {
-            // A Mapper patch is installed but holds no licence: nothing verifies, nothing is written.
+            // A Mapper patch is installed but holds no licence: nothing verifies, nothing is written,
+            // and the image an earlier licence left beside it goes.
             File.WriteAllText(Path.Combine(Fx, "LANSALIO Mapper.cwired"), "patch");
+            File.WriteAllText(Path.Combine(Fx, "LANSALIO Mapper.licence.png"), "stale");
             Assert.Equal(0, Main("--refresh"));
             Assert.EndsWith("refreshed 0 Wire licence image(s)", File.ReadAllLines(Path.Combine(Lic.AppData, "lansalio-refresh.log")).Last());
             Assert.Empty(Directory.GetFiles(Fx, "*.png"));
