@@ -116,6 +116,8 @@ namespace QuadaNex {
 	    /// within 0.01. The pulse wraps about every 46 frames (1 / 0.022).
 	    /// </summary>
 	    public bool Step() {
+	        // A pill disposed while hovered gets no mouse-leave: it is done.
+	        if (IsDisposed) return false;
 	        float target = hot && Enabled ? 1f : 0f;
 	        hover += (target - hover) * 0.22f;
 	        if (Math.Abs(target - hover) < 0.01f) hover = target;

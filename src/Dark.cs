@@ -119,9 +119,10 @@ namespace QuadaNex {
 	            Cloak(f, false);
 	        };
 	        // Cloaking needs a handle, so it waits for HandleCreated if there is none yet. This
-	        // keeps the first, half-painted frame from ever being visible.
+	        // keeps the first, half-painted frame from ever being visible. A handle made again
+	        // after the reveal is not cloaked, as nothing would reveal it.
 	        if (f.IsHandleCreated) Cloak(f, true);
-	        else f.HandleCreated += (s, e) => Cloak(f, true);
+	        else f.HandleCreated += (s, e) => { if (!shown) Cloak(f, true); };
 	        f.Shown += (s, e) => {
 	            EventHandler idle = null;
 	            // The handler removes itself, so only the first idle after Shown reveals the
@@ -215,13 +216,14 @@ namespace QuadaNex {
 	    // Dark replacement for MessageBox.
 
 	    public static DialogResult Msg(string text, string title, MessageBoxButtons buttons, bool warn) {
-	        using (Form box = new Form()) {
+	        using (Form box = new Form())
+	        using (Font font = UiFont(10)) {
 	            // The layout is designed at 96 DPI and scaled to the screen's DPI.
 	            box.AutoScaleDimensions = new SizeF(96, 96); box.AutoScaleMode = AutoScaleMode.Dpi;
 	            box.Text = title; box.FormBorderStyle = FormBorderStyle.FixedDialog;
 	            box.MaximizeBox = box.MinimizeBox = false; box.ShowInTaskbar = false;
 	            box.StartPosition = FormStartPosition.CenterScreen; box.TopMost = true;
-	            box.Font = UiFont(10);
+	            box.Font = font;
 	            box.AutoSize = true; box.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 	            box.Padding = new Padding(16);
 	            FlowLayoutPanel col = new FlowLayoutPanel {

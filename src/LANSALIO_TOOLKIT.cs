@@ -423,7 +423,7 @@ namespace QuadaNex {
             // State is cleared only after the signature check has passed. A rejected catalog
             // throws first and leaves the previous items in place.
             Items.Clear(); Order.Clear();
-            HubVersion = HubUrl = HubNotes = HubSha = "";
+            HubVersion = HubUrl = HubNotes = HubSha = HubPage = "";
             object hub;
             if (root.TryGetValue("hub", out hub) && hub is Dictionary<string, object>) {
                 var h = (Dictionary<string, object>)hub;

@@ -313,6 +313,8 @@ namespace QuadaNex
                 if (!string.IsNullOrEmpty(it.Video)) add(Ui.T("b.video"), Ui.Azure, false, Ui.S(90),
                     delegate { HubForm.OpenLink(it.Video); });
                 add(Ui.T("help"), Ui.Dim, false, Ui.S(76), delegate { hub.Help(it, null); });
+                // Up to six buttons can run into Close: the window then widens to hold them all.
+                if (bx + Ui.S(92) + x > W) { W = bx + Ui.S(92) + x; ClientSize = new Size(W, ClientSize.Height); }
                 Pill xc = Ui.Btn(Ui.T("b.close"), Ui.Dim, false);
                 xc.SetBounds(W - x - Ui.S(92), by, Ui.S(92), bh);
                 xc.DialogResult = DialogResult.Cancel;

@@ -16,6 +16,7 @@ namespace QuadaNex
         Label idText = new Label(), state;
         HubForm hub;
         bool showId;
+        string keyOf;
 
         public LicenceWindow(List<Item> items, Item preset, HubForm owner)
         {
@@ -51,7 +52,7 @@ namespace QuadaNex
             idText.AutoSize=false; idText.Font=new System.Drawing.Font("Consolas", 11.5f, System.Drawing.FontStyle.Bold); idText.ForeColor=Ui.Txt; idText.TextAlign=System.Drawing.ContentAlignment.MiddleLeft; idText.SetBounds(x,y,W-Ui.S(200),Ui.S(30)); Controls.Add(idText);
             Pill showB = Ui.Btn(Ui.T("b.show"),Ui.Dim,false); showB.SetBounds(x+W-Ui.S(192),y,Ui.S(92),Ui.S(30)); Controls.Add(showB);
             Pill copyB = Ui.Btn(Ui.T("b.copy"),Ui.Azure,false); copyB.SetBounds(x+W-Ui.S(92),y,Ui.S(92),Ui.S(30)); Controls.Add(copyB); y+=Ui.S(44);
-            // Not through Sync, which would put the stored key back over the one being typed.
+            // Not through Sync: only the id row changes.
             showB.Click += delegate { Item cur = prod.Sel; if (cur == null) return; showId = !showId; showB.Text = Ui.T(showId ? "b.hide" : "b.show"); idText.Text = showId ? Lic.MachineFor(cur.Code) : "XXXX-XXXX-XXXX-XXXX"; };
             copyB.Click += delegate { Item cur = prod.Sel; if (cur == null) return; string m = Lic.MachineFor(cur.Code); try { Clipboard.SetText(m); } catch (Exception) { } Dark.Msg(Ui.T("msg.copied") + "\r\n\r\n" + m, "LANSALIO TOOLKIT"); };
 
@@ -138,10 +139,12 @@ namespace QuadaNex
             string m = Lic.MachineFor(it.Code);
             // The machine id stays masked unless showId is set.
             idText.Text = showId ? m : "XXXX-XXXX-XXXX-XXXX";
-            // This replaces whatever is in the key box with the key stored for the selected
-            // plugin. Every call to Sync, including those after a self-reset or import, resets the
-            // box this way.
-            key.Text = Store.Get("key."+it.Code);
+            // A newly selected plugin puts its stored key in the key box. Later calls, after a
+            // self-reset or import, keep the key being typed unless it is the stored one, which
+            // then shows in its normal form.
+            string stored = Store.Get("key."+it.Code);
+            if (it.Code != keyOf || Lic.NormCode(key.Text) == stored) key.Text = stored;
+            keyOf = it.Code;
             // The plugin counts as activated only if at least one live licence file for its code
             // passes verification. Otherwise the status falls back to trial when it is installed,
             // or none when it is not.

@@ -113,20 +113,38 @@ namespace Tests
         }
 
         [Fact]
-        public void DetailsShowTheCachedPreview()
+        public void DetailsShowTheCachedPreviewAndEveryButton()
         {
             string url = "https://github.com/lansalio/p.gif";
-            Load("{\"items\":[{\"code\":\"LANSALIOGoldfish\",\"preview\":\"" + url + "\"}]}");
+            Load("{\"items\":[{\"code\":\"LANSALIOGoldfish\",\"preview\":\"" + url + "\",\"version\":\"2.0\",\"video\":\"https://youtube.com/watch?v=1\"}]}");
+            File.WriteAllText(Path.Combine(Fx, "LANSALIOGoldfish.dll"), "dll");
+            Store.Set("ver.LANSALIOGoldfish", "1.0");
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "LANSALIO", "Previews");
             Directory.CreateDirectory(dir);
             using (var sha = SHA1.Create())
             using (var b = new Bitmap(16, 9))
                 b.Save(Path.Combine(dir, "LANSALIOGoldfish-" + BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(url))).Replace("-", "").Substring(0, 10) + ".gif"), ImageFormat.Gif);
             bool pic = false;
+            Pill[] pills = null;
+            int width = 0;
             using (HubForm hub = new HubForm())
-            using (new Person(f => { pic = Person.Find(f, c => c is PictureBox && ((PictureBox)c).Image != null) != null; Person.Click(f, "CLOSE"); }))
+            using (new Person(f =>
+            {
+                pic = Person.Find(f, c => c is PictureBox && ((PictureBox)c).Image != null) != null;
+                pills = f.Controls.OfType<Pill>().ToArray();
+                width = f.ClientSize.Width;
+                // Hovered as the window closes: no mouse-leave follows.
+                typeof(Pill).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pills[0], new object[] { EventArgs.Empty });
+                Person.Click(f, "CLOSE");
+            }))
                 hub.OpenDetails(Row(hub, "LANSALIOGoldfish"));
+            Store.Set("ver.LANSALIOGoldfish", "");
             Assert.True(pic);
+            // UPDATE, BUY, REMOVE, UNINSTALL, VIDEO, HELP, CLOSE side by side.
+            Assert.Equal(7, pills.Length);
+            Assert.True(pills.All(p => p.Right <= width && pills.All(q => p == q || !p.Bounds.IntersectsWith(q.Bounds))));
+            var anim = (System.Windows.Forms.Timer)typeof(Pill).Assembly.GetType("QuadaNex.Anim").GetField("timer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Person.Pump(() => !anim.Enabled, 3000);
         }
 
         [Fact]

@@ -105,13 +105,20 @@ namespace Tests
         }
 
         [Fact]
-        public void ImportRefusesAForgedFile()
+        public void ImportRefusesAForgedFileAndKeepsTheTypedKey()
         {
             string f = Path.Combine(Dir, "forged.lic");
             File.WriteAllText(f, "{\"licence\":\"{\\\"code\\\":\\\"LANSALIOGoldfish\\\"}\",\"sig\":\"" + Convert.ToBase64String(new byte[64]) + "\"}");
-            string msg;
-            Assert.False(hub.ImportLicence(f, out msg));
-            Assert.Contains("not a LANSALIO licence for this computer", msg);
+            string kept = null;
+            using (var you = new Person(
+                w => { w.Controls.OfType<TextBox>().First().Text = Key; Person.Click(w, "IMPORT LICENCE FILE ..."); kept = w.Controls.OfType<TextBox>().First().Text; Person.Click(w, "CLOSE"); },
+                d => { Person.Find(d, c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = f; Person.Click(d, "Open"); },
+                Person.Press("OK")))
+            {
+                hub.OpenLicence(gold);
+                Assert.Contains("not a LANSALIO licence for this computer", you.Seen[2]);
+            }
+            Assert.Equal(Key, kept);
             Assert.Empty(Directory.GetFiles(Lic.AppData, "*.lic"));
         }
 
