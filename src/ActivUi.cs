@@ -190,18 +190,18 @@ namespace QuadaNex {
 	        if (Filled && Enabled && hover > 0.01f) {
 	            // The outer rings are fainter: at full hover the alphas are 11, 17 and 34.
 	            for (int i = 3; i >= 1; i--)
-	                using (GraphicsPath glow = Pills(new RectangleF(r.X - i, r.Y - i, r.Width + 2 * i, r.Height + 2 * i)))
+	                using (GraphicsPath glow = Shape(new RectangleF(r.X - i, r.Y - i, r.Width + 2 * i, r.Height + 2 * i)))
 	                using (Pen p = new Pen(Color.FromArgb((int)(hover * 34f / i), accent), 2f))
 	                    g.DrawPath(p, glow);
 	            // The wave grows while it fades. With an inset of 3, hover 1 and pulse 0.5, it
 	            // grows by 2.4 at alpha 75.
 	            float grow = pulse * inset * 1.6f;
 	            int alpha = (int)(hover * 150f * (1f - pulse));
-	            using (GraphicsPath wave = Pills(new RectangleF(r.X - grow, r.Y - grow, r.Width + 2f * grow, r.Height + 2f * grow)))
+	            using (GraphicsPath wave = Shape(new RectangleF(r.X - grow, r.Y - grow, r.Width + 2f * grow, r.Height + 2f * grow)))
 	            using (Pen p = new Pen(Color.FromArgb(Math.Max(0, alpha), Catalog.Mix(accent, Color.White, 0.3f)), 1.4f))
 	                g.DrawPath(p, wave);
 	        }
-	        using (GraphicsPath body = Pills(r)) {
+	        using (GraphicsPath body = Shape(r)) {
 	            if (Filled) {
 	                Color top = Catalog.Mix(accent, Color.White, 0.2f * hover);
 	                // Orange pairs with Ember at the bottom of the gradient. Any other accent is
@@ -223,7 +223,7 @@ namespace QuadaNex {
 	                    fill.WrapMode = WrapMode.TileFlipX;
 	                    g.FillPath(fill, body);
 	                }
-	                using (GraphicsPath shine = Pills(new RectangleF(r.X + r.Height * 0.3f, r.Y + 1.5f, r.Width - r.Height * 0.6f, r.Height * 0.42f)))
+	                using (GraphicsPath shine = Shape(new RectangleF(r.X + r.Height * 0.3f, r.Y + 1.5f, r.Width - r.Height * 0.6f, r.Height * 0.42f)))
 	                using (SolidBrush b = new SolidBrush(Color.FromArgb((int)(18f + 30f * hover), Color.White)))
 	                    g.FillPath(b, shine);
 	                // Light accents get dark text.
@@ -240,7 +240,7 @@ namespace QuadaNex {
 	            // use.
 	            if (Focused && kbd)
 	                using (Pen dot = new Pen(Color.FromArgb(150, Color.White), 1f) { DashStyle = DashStyle.Dot })
-	                using (GraphicsPath ring = Pills(new RectangleF(r.X + 2f, r.Y + 2f, r.Width - 4f, r.Height - 4f)))
+	                using (GraphicsPath ring = Shape(new RectangleF(r.X + 2f, r.Y + 2f, r.Width - 4f, r.Height - 4f)))
 	                    g.DrawPath(dot, ring);
 	            TextRenderer.DrawText(g, Text, Font, Rectangle.Round(r), fore,
 	                TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter);
@@ -248,7 +248,7 @@ namespace QuadaNex {
 	    }
 
 	    // A stadium shape: two half-circle ends joined by straight sides.
-	    public static GraphicsPath Pills(RectangleF r) {
+	    public static GraphicsPath Shape(RectangleF r) {
 	        GraphicsPath path = new GraphicsPath();
 	        // The end diameter is the shorter side, so a 100×30 rectangle gets 30-pixel half
 	        // circles.

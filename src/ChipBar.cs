@@ -40,7 +40,7 @@ internal class ChipBar : Panel {
                 hits.Add(r);
                 // The half-pixel inset puts the one-pixel outline on pixel centres, so it stays
                 // inside r.
-                using (GraphicsPath pill = Pill.Pills(new RectangleF(r.X + 0.5f, r.Y + 0.5f, r.Width - 1, r.Height - 1))) {
+                using (GraphicsPath pill = Pill.Shape(new RectangleF(r.X + 0.5f, r.Y + 0.5f, r.Width - 1, r.Height - 1))) {
                     // Selection compares strings, so duplicate names all paint as selected.
                     bool sel = names[i] == Sel;
                     if (sel) {

@@ -150,7 +150,7 @@ namespace QuadaNex
 
         public void RefreshAll()
         {
-            foreach (RowView r in rows) r.Refresh2();
+            foreach (RowView r in rows) r.RefreshState();
             Filter();
         }
 
@@ -216,7 +216,7 @@ namespace QuadaNex
 
         // ---- install, download ---------------------------------------------------------
 
-        // What the row's main pill says, in RowView.Refresh2's order.
+        // What the row's main pill says, in RowView.RefreshState's order.
         public void DoMain(RowView row)
         {
             Item it = row.It;
@@ -278,8 +278,8 @@ namespace QuadaNex
             Feed.Entry e = Feed.For(it.Code);
             if (e == null || row.Busy) return;
             string file = Path.Combine(Path.GetTempPath(), "LANSALIO-" + it.Code + ".download");
-            row.Busy = true; row.BusyText = "0%"; row.Refresh2();
-            Fetch(e.Url, file, delegate(int p) { row.BusyText = p + "%"; row.Refresh2(); }, delegate(Exception err)
+            row.Busy = true; row.BusyText = "0%"; row.RefreshState();
+            Fetch(e.Url, file, delegate(int p) { row.BusyText = p + "%"; row.RefreshState(); }, delegate(Exception err)
             {
                 row.Busy = false;
                 string pack = null;

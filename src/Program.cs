@@ -305,7 +305,7 @@ namespace QuadaNex
                     // flashing up.
                     f.StartPosition = FormStartPosition.Manual; f.Location = new Point(-4000, -4000);
                     var rv = new RowView(QuadaNex.Catalog.Load()[0], null) { Location = new Point(Ui.S(10), Ui.S(16)), Width = Ui.S(700) };
-                    f.Controls.Add(rv); f.Show(); rv.Refresh2(); Application.DoEvents();
+                    f.Controls.Add(rv); f.Show(); rv.RefreshState(); Application.DoEvents();
                     var bmp = new Bitmap(f.ClientSize.Width, f.ClientSize.Height);
                     f.DrawToBitmap(bmp, new Rectangle(Point.Empty, f.ClientSize));
                     // The row once more on its own: Mono's DrawToBitmap of a form leaves its children out.

@@ -38,7 +38,7 @@ namespace QuadaNex
             // and would otherwise sit at their default bounds.
             OnResize(EventArgs.Empty);
             Main.Click += delegate { hub.DoMain(this); };
-            // This branch order must match the pill's label set in Refresh2 and RefreshBundle. A
+            // This branch order must match the pill's label set in RefreshState and RefreshBundle. A
             // bundle activates, a licensed paid product removes its licence, and anything else
             // goes to purchase.
             Buy.Click += delegate
@@ -190,7 +190,7 @@ namespace QuadaNex
         /// Bundles and buy-only items are handled first. They skip installer and licence checks and
         /// set the state fields to fixed values.
         /// </summary>
-        public void Refresh2()
+        public void RefreshState()
         {
             if (It.IsBundle) { RefreshBundle(); return; }
             if (It.BuyOnly)
@@ -291,7 +291,7 @@ namespace QuadaNex
                 // clipped.
                 if (x + w > right) return;              // never crowd the status line
                 var box = new Rectangle(x, y, w, h);
-                using (GraphicsPath p = Pill.Pills(new RectangleF(box.X + 0.5f, box.Y + 0.5f,
+                using (GraphicsPath p = Pill.Shape(new RectangleF(box.X + 0.5f, box.Y + 0.5f,
                     box.Width - 1, box.Height - 1)))
                 {
                     using (var pen = new Pen(Color.FromArgb(120, Ui.Azure)))
@@ -407,7 +407,7 @@ namespace QuadaNex
                 {
                     int bw = TextRenderer.MeasureText(Ui.T("free"), bf).Width + Ui.S(12);
                     var r = new Rectangle(cur, Ui.S(15), bw, Ui.S(17));
-                    using (GraphicsPath p = Pill.Pills(new RectangleF(r.X + 0.5f, r.Y + 0.5f, r.Width - 1, r.Height - 1)))
+                    using (GraphicsPath p = Pill.Shape(new RectangleF(r.X + 0.5f, r.Y + 0.5f, r.Width - 1, r.Height - 1)))
                     {
                         using (var b = new SolidBrush(Color.FromArgb(40, Ui.Green))) g.FillPath(b, p);
                         using (var pen = new Pen(Ui.Green)) g.DrawPath(pen, p);
@@ -423,7 +423,7 @@ namespace QuadaNex
                 {
                     int nw = TextRenderer.MeasureText(Ui.T("new"), nf).Width + Ui.S(12);
                     var r = new Rectangle(cur, Ui.S(15), nw, Ui.S(17));
-                    using (GraphicsPath p = Pill.Pills(r))
+                    using (GraphicsPath p = Pill.Shape(r))
                     using (var b = new LinearGradientBrush(new Rectangle(r.X - 2, r.Y, r.Width + 4, r.Height),
                         Ui.Orange, Ui.Ember, 0f)) { b.WrapMode = WrapMode.TileFlipX; g.FillPath(b, p); }
                     TextRenderer.DrawText(g, Ui.T("new"), nf, r, Color.White,
