@@ -12,8 +12,8 @@ namespace QuadaNex {
 	        CardHi = Color.FromArgb(29, 33, 46), Field = Color.FromArgb(32, 36, 50),
 	        Line = Color.FromArgb(44, 49, 66), Txt = Color.FromArgb(238, 240, 248),
 	        Dim = Color.FromArgb(138, 144, 166), Azure = Color.FromArgb(64, 168, 255),
-	        Violet = Color.FromArgb(138, 92, 255), Orange = Color.FromArgb(34, 178, 104),
-	        Ember = Color.FromArgb(10, 112, 70), Green = Color.FromArgb(120, 232, 170),
+	        Violet = Color.FromArgb(138, 92, 255), Emerald = Color.FromArgb(34, 178, 104),
+	        Forest = Color.FromArgb(10, 112, 70), Green = Color.FromArgb(120, 232, 170),
 	        Red = Color.FromArgb(255, 92, 102), Amber = Color.FromArgb(255, 178, 64);
 
 	    /// <summary>
@@ -92,7 +92,7 @@ namespace QuadaNex {
 	// Implements IButtonControl so it can serve as a form's accept/cancel button.
 	internal class Pill : Control, IButtonControl, IAnim {
 	    public bool Filled;
-	    public Color Accent = Ui.Orange;
+	    public Color Accent = Ui.Emerald;
 	    public DialogResult DialogResult { get; set; }
 
 	    bool hot, down;
@@ -204,9 +204,9 @@ namespace QuadaNex {
 	        using (GraphicsPath body = Shape(r)) {
 	            if (Filled) {
 	                Color top = Catalog.Mix(accent, Color.White, 0.2f * hover);
-	                // Orange pairs with Ember at the bottom of the gradient. Any other accent is
+	                // Emerald pairs with Forest at the bottom of the gradient. Any other accent is
 	                // darkened by 18%.
-	                Color bottom = accent == Ui.Orange ? Ui.Ember : Catalog.Mix(accent, Color.Black, 0.18f);
+	                Color bottom = accent == Ui.Emerald ? Ui.Forest : Catalog.Mix(accent, Color.Black, 0.18f);
 	                bottom = Catalog.Mix(bottom, Color.White, 0.14f * hover);
 	                if (down) {
 	                    top = Catalog.Mix(top, Color.Black, 0.18f);

@@ -47,7 +47,7 @@ internal class ChipBar : Panel {
                         // The gradient rectangle is two pixels wider on each side, and TileFlipX
                         // mirrors instead of wrapping, so no opposite-colour seam appears at the
                         // pill's edges.
-                        using (var br = new LinearGradientBrush(new Rectangle(r.X - 2, r.Y, r.Width + 4, r.Height), Ui.Orange, Ui.Ember, 0f)) {
+                        using (var br = new LinearGradientBrush(new Rectangle(r.X - 2, r.Y, r.Width + 4, r.Height), Ui.Emerald, Ui.Forest, 0f)) {
                             br.WrapMode = WrapMode.TileFlipX;
                             g.FillPath(br, pill);
                         }

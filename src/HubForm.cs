@@ -368,7 +368,7 @@ namespace QuadaNex
                 f.Controls.Add(new Label { Text = ex.Message, AutoSize = false, Location = new Point(px, y), Size = new Size(w, eh), ForeColor = Ui.Dim, Font = small });
                 y += eh + Ui.S(16);
                 var settings = Ui.Btn(Ui.T("b.settings"), Ui.Azure, false); settings.SetBounds(px, y, Ui.S(190), Ui.S(40));
-                var retry = Ui.Btn(Ui.T("b.retry"), Ui.Orange, true); retry.SetBounds(px + Ui.S(200), y, Ui.S(190), Ui.S(40)); retry.DialogResult = DialogResult.Retry;
+                var retry = Ui.Btn(Ui.T("b.retry"), Ui.Emerald, true); retry.SetBounds(px + Ui.S(200), y, Ui.S(190), Ui.S(40)); retry.DialogResult = DialogResult.Retry;
                 var cancel = Ui.Btn(Ui.T("b.cancel"), Ui.Dim, false); cancel.SetBounds(px + w - Ui.S(130), y, Ui.S(130), Ui.S(40)); cancel.DialogResult = DialogResult.Cancel;
                 // Windows Security's ransomware-protection page; elsewhere there is none to open.
                 settings.Click += delegate { try { Process.Start("windowsdefender://ransomwareprotection"); } catch (Exception) { } };

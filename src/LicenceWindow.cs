@@ -56,7 +56,7 @@ namespace QuadaNex
             showB.Click += delegate { Item cur = prod.Sel; if (cur == null) return; showId = !showId; showB.Text = Ui.T(showId ? "b.hide" : "b.show"); idText.Text = showId ? Lic.MachineFor(cur.Code) : "XXXX-XXXX-XXXX-XXXX"; };
             copyB.Click += delegate { Item cur = prod.Sel; if (cur == null) return; string m = Lic.MachineFor(cur.Code); try { Clipboard.SetText(m); } catch (Exception) { } Dark.Msg(Ui.T("msg.copied") + "\r\n\r\n" + m, "LANSALIO TOOLKIT"); };
 
-            Pill act = Ui.Btn(Ui.T("b.activate"),Ui.Orange,true); act.Font = Ui.F(11,true); act.SetBounds(x,y,W,Ui.S(42)); Controls.Add(act); y+=Ui.S(50);
+            Pill act = Ui.Btn(Ui.T("b.activate"),Ui.Emerald,true); act.Font = Ui.F(11,true); act.SetBounds(x,y,W,Ui.S(42)); Controls.Add(act); y+=Ui.S(50);
             LinkLabel link = new LinkLabel { Text=Ui.T("sr.link"), AutoSize=false, Location=new System.Drawing.Point(x,y), Size=new System.Drawing.Size(W,Ui.S(22)), LinkColor=Ui.Azure, ActiveLinkColor=Ui.Txt, Font=Ui.F(8.5f), TextAlign=System.Drawing.ContentAlignment.MiddleCenter }; Controls.Add(link); y+=Ui.S(32);
             link.LinkClicked += delegate { Item cur = prod.Sel; if (cur != null && SelfResetPrompt.Ask(this, hub, cur, Lic.NormCode(key.Text), (mail.Text??"").Trim())) Sync(); };
             Controls.Add(new Label { BackColor=Ui.Line, Location=new System.Drawing.Point(x,y), Size=new System.Drawing.Size(W,1) }); y+=Ui.S(14);

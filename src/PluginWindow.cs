@@ -219,7 +219,7 @@ namespace QuadaNex
                     {
                         using (LinearGradientBrush db = new LinearGradientBrush(
                             new Rectangle(x, fy + Ui.S(6), Ui.S(8), Ui.S(8)),
-                            Ui.Orange, Ui.Ember, 45f))
+                            Ui.Emerald, Ui.Forest, 45f))
                             g.FillEllipse(db, x, fy + Ui.S(6), Ui.S(8), Ui.S(8));
                         TextRenderer.DrawText(g, Lang.Product(s), ff, new Point(x + Ui.S(18), fy), Ui.Dim);
                         fy += Ui.S(26);
@@ -250,7 +250,7 @@ namespace QuadaNex
             if (it.BuyOnly)
             {
                 // Licensing-only entries: no files.
-                if (!string.IsNullOrEmpty(it.Url)) add(it.Free ? Ui.T("b.getfree") : Ui.BuyLabel(it), Ui.Orange, true, Ui.S(120),
+                if (!string.IsNullOrEmpty(it.Url)) add(it.Free ? Ui.T("b.getfree") : Ui.BuyLabel(it), Ui.Emerald, true, Ui.S(120),
                     delegate { hub.DoBuy(row); });
                 if (!string.IsNullOrEmpty(it.Video)) add(Ui.T("b.video"), Ui.Azure, false, Ui.S(90),
                     delegate { HubForm.OpenLink(it.Video); });
@@ -266,7 +266,7 @@ namespace QuadaNex
             else if (it.IsBundle)
             {
                 // A kit is bought or activated as a whole.
-                if (!r.Licensed && !string.IsNullOrEmpty(it.Url)) add(Ui.BuyLabel(it), Ui.Orange, true, Ui.S(120),
+                if (!r.Licensed && !string.IsNullOrEmpty(it.Url)) add(Ui.BuyLabel(it), Ui.Emerald, true, Ui.S(120),
                     delegate { hub.DoBuy(row); });
                 if (!r.Licensed) add(Ui.T("b.activate"), Ui.Dim, false, Ui.S(110),
                     delegate
@@ -293,7 +293,7 @@ namespace QuadaNex
                     : (r.Installed && r.Licensed) ? null
                     : Ui.T(r.Installed ? "b.activate" : (Feed.For(it.Code) != null ? (r.Licensed ? "b.download" : "b.demo") : "b.install"));
                 // Unlicensed paid plugins also keep Buy next to the main button.
-                if (main != null) add(main, Ui.Orange, true, Ui.S(150),
+                if (main != null) add(main, Ui.Emerald, true, Ui.S(150),
                     delegate { Close(); hub.DoMain(row); });
                 // Shown next to the main button. Amber and non-filled keep it secondary to the
                 // main action.

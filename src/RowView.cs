@@ -27,7 +27,7 @@ namespace QuadaNex
             Cursor = Cursors.Hand;
             Size = new Size(Ui.S(700), Ui.S(72));
             Margin = new Padding(0, 0, 0, Ui.S(8));
-            Main = Ui.Btn(Ui.T("b.install"), Ui.Orange, true);
+            Main = Ui.Btn(Ui.T("b.install"), Ui.Emerald, true);
             More = Ui.Btn("•••", Ui.Dim, false);
             Buy = Ui.Btn(Ui.T("b.buy"), Ui.Dim, false);
             // three dots is the standard "more options" glyph; the menu
@@ -203,7 +203,7 @@ namespace QuadaNex
                 OnResize(EventArgs.Empty);
                 Main.Enabled = !string.IsNullOrEmpty(It.Url);
                 Main.Text = It.Free ? Ui.T("b.getfree") : Ui.BuyLabel(It);
-                Restyle(Main, Ui.Orange, true);
+                Restyle(Main, Ui.Emerald, true);
                 Recolor();
                 return;
             }
@@ -239,12 +239,12 @@ namespace QuadaNex
                 Main.Enabled = true;
                 // wording differs per state: a licensed owner wants "get it",
                 // a trial user wants to try it first.
-                if (HasUpdate) { Main.Text = Ui.T("b.update"); Restyle(Main, Ui.Orange, true); }
-                else if (It.Free) { Main.Text = Ui.T("b.getfree"); Restyle(Main, Ui.Orange, true); Main.Enabled = !String.IsNullOrEmpty(It.Url); }
+                if (HasUpdate) { Main.Text = Ui.T("b.update"); Restyle(Main, Ui.Emerald, true); }
+                else if (It.Free) { Main.Text = Ui.T("b.getfree"); Restyle(Main, Ui.Emerald, true); Main.Enabled = !String.IsNullOrEmpty(It.Url); }
                 else if (Installed && Licensed) { Main.Text = Ui.T("b.activated"); Restyle(Main, Ui.Green, false); }
-                else if (Installed) { Main.Text = Ui.T("b.activate"); Restyle(Main, Ui.Orange, true); }
-                else if (fe != null) { Main.Text = Ui.T(Licensed ? "b.download" : "b.demo"); Restyle(Main, Ui.Orange, true); }
-                else { Main.Text = Ui.T("b.install"); Restyle(Main, Ui.Orange, true); }
+                else if (Installed) { Main.Text = Ui.T("b.activate"); Restyle(Main, Ui.Emerald, true); }
+                else if (fe != null) { Main.Text = Ui.T(Licensed ? "b.download" : "b.demo"); Restyle(Main, Ui.Emerald, true); }
+                else { Main.Text = Ui.T("b.install"); Restyle(Main, Ui.Emerald, true); }
             }
             Recolor();
         }
@@ -268,8 +268,8 @@ namespace QuadaNex
             OnResize(EventArgs.Empty);
             Main.Enabled = true;
             if (Licensed) { Main.Text = Ui.T("b.activated"); Restyle(Main, Ui.Green, false); }
-            else if (!String.IsNullOrEmpty(It.Url)) { Main.Text = Ui.BuyLabel(It); Restyle(Main, Ui.Orange, true); }
-            else { Main.Text = Ui.T("b.activate"); Restyle(Main, Ui.Orange, true); }
+            else if (!String.IsNullOrEmpty(It.Url)) { Main.Text = Ui.BuyLabel(It); Restyle(Main, Ui.Emerald, true); }
+            else { Main.Text = Ui.T("b.activate"); Restyle(Main, Ui.Emerald, true); }
             Recolor();
         }
 
@@ -425,7 +425,7 @@ namespace QuadaNex
                     var r = new Rectangle(cur, Ui.S(15), nw, Ui.S(17));
                     using (GraphicsPath p = Pill.Shape(r))
                     using (var b = new LinearGradientBrush(new Rectangle(r.X - 2, r.Y, r.Width + 4, r.Height),
-                        Ui.Orange, Ui.Ember, 0f)) { b.WrapMode = WrapMode.TileFlipX; g.FillPath(b, p); }
+                        Ui.Emerald, Ui.Forest, 0f)) { b.WrapMode = WrapMode.TileFlipX; g.FillPath(b, p); }
                     TextRenderer.DrawText(g, Ui.T("new"), nf, r, Color.White,
                         TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                     cur += nw + Ui.S(10);
