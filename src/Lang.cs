@@ -2047,12 +2047,12 @@ msg.uninst.done={0}이(가) 제거되었습니다.\n\nResolume을 다시 시작�
         /// This maps a language code to its key-to-text table. It stays null until the first
         /// lookup, and Load uses that null to mean "not parsed yet".
         /// </summary>
-        private static System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>> tab;
+        private static Dictionary<string, Dictionary<string, string>> tab;
         /// <summary>
         /// The keys here are whole English strings, matched exactly including case, spaces and
         /// punctuation.
         /// </summary>
-        private static System.Collections.Generic.Dictionary<string, string> enToKey;// English text -> catalogue key (so an English catalogue text can find its translation)
+        private static Dictionary<string, string> enToKey;// English text -> catalogue key (so an English catalogue text can find its translation)
 
         /// <summary>
         /// This parses Data once, on first use, into the per-language tables and the English
@@ -2065,11 +2065,11 @@ msg.uninst.done={0}이(가) 제거되었습니다.\n\nResolume을 다시 시작�
             // a fresh process.
             if (tab != null) return;
             // The field is assigned before the loop fills it.
-            tab = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>>();
-            enToKey = new System.Collections.Generic.Dictionary<string, string>();
+            tab = new Dictionary<string, Dictionary<string, string>>();
+            enToKey = new Dictionary<string, string>();
             // This stays null until the first "[code]" header. Any key=text line before the first
             // header has no language and is dropped.
-            System.Collections.Generic.Dictionary<string, string> cur = null;
+            Dictionary<string, string> cur = null;
             // Data is a verbatim string, so its lines end with whatever line break the source file
             // was saved with.
             foreach (string raw in Data.Split('\n'))
@@ -2088,7 +2088,7 @@ msg.uninst.done={0}이(가) 제거되었습니다.\n\nResolume을 다시 시작�
                     string c = line.Substring(1, line.Length - 2);
                     // A repeated header reopens the same table instead of replacing it. Keys from
                     // both sections merge, and a later duplicate key wins.
-                    if (!tab.TryGetValue(c, out cur)) { cur = new System.Collections.Generic.Dictionary<string, string>(); tab[c] = cur; }
+                    if (!tab.TryGetValue(c, out cur)) { cur = new Dictionary<string, string>(); tab[c] = cur; }
                     continue;
                 }
                 // Only the first '=' splits the line. A value may contain '=' but a key cannot.
@@ -2103,7 +2103,7 @@ msg.uninst.done={0}이(가) 제거되었습니다.\n\nResolume을 다시 시작�
                 cur[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Replace("\\n", "\r\n");
             }
             // English records the descriptions, so they point back to their keys (desc.X, feat.X) as well
-            System.Collections.Generic.Dictionary<string, string> e;
+            Dictionary<string, string> e;
             // Only English description and feature texts get a reverse entry, because Product
             // receives those as plain English. For example, the English text of desc.LANSALIOKoi
             // maps back to "desc.LANSALIOKoi". If two such keys share the same English text, the
@@ -2120,7 +2120,7 @@ msg.uninst.done={0}이(가) 제거되었습니다.\n\nResolume을 다시 시작�
         private static string Get(string code, string k)
         {
             Load();
-            System.Collections.Generic.Dictionary<string, string> t; string s;
+            Dictionary<string, string> t; string s;
             // A missing language and a missing key look the same to the caller. Both return null.
             if (!tab.TryGetValue(code, out t) || !t.TryGetValue(k, out s)) return null;
             return s;
@@ -2168,7 +2168,7 @@ msg.uninst.done={0}이(가) 제거되었습니다.\n\nResolume을 다시 시작�
         }
 
         // ---------------- fonts ----------------
-        static System.Collections.Generic.HashSet<string> installed;
+        static HashSet<string> installed;
         /// <summary>
         /// This reports whether a font family of that name is installed, ignoring case. The
         /// installed list is read once and cached for the process, so fonts installed while the app
@@ -2179,7 +2179,7 @@ msg.uninst.done={0}이(가) 제거되었습니다.\n\nResolume을 다시 시작�
             // This fills the cache on first use.
             if (installed == null)
             {
-                installed = new System.Collections.Generic.HashSet<string>(System.StringComparer.OrdinalIgnoreCase);
+                installed = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 // If enumerating fonts throws, the set stays empty and every Has call returns
                 // false. F then falls back to "Segoe UI" for every script.
                 try { using (var fc = new InstalledFontCollection()) foreach (var ff in fc.Families) installed.Add(ff.Name); } catch { }
@@ -2221,7 +2221,7 @@ msg.uninst.done={0}이(가) 제거되었습니다.\n\nResolume을 다시 시작�
         }
 
         /// <summary>The current font family, whatever face F() picks - so painted controls can match it.</summary>
-        public static string Family { get { using (var f = Lang.F(9, false, FontStyle.Regular)) return f.Name; } }
+        public static string Family { get { using (var f = F(9, false, FontStyle.Regular)) return f.Name; } }
 
         /// <summary>A font for a chosen language without changing the current one - used to preview each language in its own script.</summary>
         public static Font FontFor(string code, float size)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 
@@ -65,7 +66,7 @@ namespace QuadaNex
             // The height is measured with word wrap at the dialog width, so long translations of
             // the offline text push the controls below down instead of being clipped. The 2000 is
             // only a generous height limit for the measurement.
-            int offH = System.Windows.Forms.TextRenderer.MeasureText(Ui.T("l.offtext"), fOff, new System.Drawing.Size(W, 2000), System.Windows.Forms.TextFormatFlags.WordBreak).Height + Ui.S(4);
+            int offH = TextRenderer.MeasureText(Ui.T("l.offtext"), fOff, new System.Drawing.Size(W, 2000), TextFormatFlags.WordBreak).Height + Ui.S(4);
             Controls.Add(new Label { Text=Ui.T("l.offtext"), AutoSize=false, Size=new System.Drawing.Size(W,offH), Location=new System.Drawing.Point(x,y), ForeColor=Ui.Dim, Font=fOff }); y+=offH+Ui.S(6);
 
             Pill tgBtn = Ui.Btn(Ui.T("b.tg"),Ui.Azure,false); tgBtn.SetBounds(x,y,W,Ui.S(32)); tgBtn.Font=Ui.F(9,true); Controls.Add(tgBtn); y+=Ui.S(42);
@@ -90,10 +91,10 @@ namespace QuadaNex
                 string k = Lic.NormCode(key.Text);
                 string em = (mail.Text??"").Trim();
                 int fix = ActivationHelp.Ask(this, it, k, em);
-                // Result 1 sends the user back to retype the key; result 2 runs the self-reset.
+                // FocusKey sends the user back to retype the key; TryReset runs the self-reset.
                 // Any other value does nothing.
-                if (fix == 1) { key.Focus(); return; }
-                if (fix == 2 && SelfResetPrompt.Ask(this, hub, it, k, em)) Sync();
+                if (fix == ActivationHelp.FocusKey) { key.Focus(); return; }
+                if (fix == ActivationHelp.TryReset && SelfResetPrompt.Ask(this, hub, it, k, em)) Sync();
             };
 
             imp.Click += delegate {
@@ -148,7 +149,7 @@ namespace QuadaNex
             // The plugin counts as activated only if at least one live licence file for its code
             // passes verification. Otherwise the status falls back to trial when it is installed,
             // or none when it is not.
-            bool act = System.Linq.Enumerable.Any(Lic.LiveLicences(it.Code), delegate (string p) { return Lic.VerifyFile(p, it.Code); });
+            bool act = Lic.LiveLicences(it.Code).Any(delegate (string p) { return Lic.VerifyFile(p, it.Code); });
             state.Text = Ui.T(act ? "l.st.act" : Installer.IsInstalled(it) ? "l.st.trial" : "l.st.none");
             state.ForeColor = act ? Ui.Green : Installer.IsInstalled(it) ? Ui.Amber : Ui.Dim;
         }
@@ -180,7 +181,7 @@ namespace QuadaNex
                     string topic = Ui.T("sp.r" + (i + 1));
                     // The measurement width leaves room for the radio glyph, and each row is at
                     // least S(26) high.
-                    int rbH = Math.Max(Ui.S(26), System.Windows.Forms.TextRenderer.MeasureText(topic, Ui.F(10), new System.Drawing.Size(W - Ui.S(24), 2000), System.Windows.Forms.TextFormatFlags.WordBreak).Height + Ui.S(6));
+                    int rbH = Math.Max(Ui.S(26), TextRenderer.MeasureText(topic, Ui.F(10), new System.Drawing.Size(W - Ui.S(24), 2000), TextFormatFlags.WordBreak).Height + Ui.S(6));
                     rb[i] = new RadioButton { Text = topic, AutoSize = false, Location = new System.Drawing.Point(x, y), Size = new System.Drawing.Size(W, rbH), ForeColor=Ui.Txt };
                     f.Controls.Add(rb[i]);
                     y += rbH + Ui.S(2);

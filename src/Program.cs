@@ -91,9 +91,9 @@ namespace QuadaNex
                 var more = new TextBox { Multiline = true, Location = new Point(px, y), Size = new Size(w, Ui.S(54)), BackColor = Ui.Field, ForeColor = Ui.Txt, BorderStyle = BorderStyle.FixedSingle, Font = Ui.F(10f) };
                 dlg.Controls.Add(more);
                 y += Ui.S(64);
-                var note = Ui.F(8.5f); string t3 = Ui.T("ah.free");
-                int th = TextRenderer.MeasureText(t3, note, new Size(w, 2000), TextFormatFlags.WordBreak).Height + Ui.S(4);
-                dlg.Controls.Add(new Label { Text = t3, AutoSize = false, Location = new Point(px, y), Size = new Size(w, th), ForeColor = Ui.Dim, Font = note });
+                var small = Ui.F(8.5f); string freeText = Ui.T("ah.free");
+                int th = TextRenderer.MeasureText(freeText, small, new Size(w, 2000), TextFormatFlags.WordBreak).Height + Ui.S(4);
+                dlg.Controls.Add(new Label { Text = freeText, AutoSize = false, Location = new Point(px, y), Size = new Size(w, th), ForeColor = Ui.Dim, Font = small });
                 y += th + Ui.S(10);
 
                 int btnW = w - Ui.S(120);
@@ -102,7 +102,7 @@ namespace QuadaNex
                 dlg.Controls.Add(send); dlg.Controls.Add(close); dlg.CancelButton = close;
                 dlg.ClientSize = new Size(w + 2 * px, y + Ui.S(58));
 
-                int result = ActivationHelp.Done;
+                int result = Done;
                 send.Click += delegate
                 {
                     // Nothing is sent until a reason is chosen; with none checked, focus moves to
@@ -117,12 +117,12 @@ namespace QuadaNex
                         // offered the product page and the caller is told to focus the key field.
                         if (Dark.Ask(Lang.T("l.needkey", it.Name), "LANSALIO TOOLKIT") && !string.IsNullOrEmpty(it.Url))
                             try { System.Diagnostics.Process.Start(it.Url); } catch (Exception) { }
-                        result = ActivationHelp.FocusKey; dlg.DialogResult = DialogResult.OK; return;
+                        result = FocusKey; dlg.DialogResult = DialogResult.OK; return;
                     }
                     // Reason 2 (reinstalled or lost computer) is first offered the self-service
                     // reset; declining falls through and sends the report.
                     if (whyIdx == 2 && Dark.Ask(Ui.T("ah.reset"), "LANSALIO TOOLKIT"))
-                    { result = ActivationHelp.TryReset; dlg.DialogResult = DialogResult.OK; return; }
+                    { result = TryReset; dlg.DialogResult = DialogResult.OK; return; }
 
                     var sb = new System.Text.StringBuilder("Hello LANSALIO, I need help activating " + it.Name + ".");
                     sb.Append("\n\nSITUATION: " + Why[whyIdx]);
@@ -139,7 +139,7 @@ namespace QuadaNex
                     sb.Append("\nStatus here: " + (Lic.LiveLicences(it.Code).Any(delegate(string p) { return Lic.VerifyFile(p, it.Code); }) ? "activated" : Installer.IsInstalled(it) ? "trial (not activated)" : "not installed"));
                     sb.Append("\nComputer: " + Environment.MachineName + ", " + Lic.WindowsText() + ", LANSALIO TOOLKIT 1.2.5");
                     HubForm.Telegram(sb.ToString());
-                    result = ActivationHelp.Done;
+                    result = Done;
                     dlg.DialogResult = DialogResult.OK;
                 };
                 dlg.ShowDialog(owner);
@@ -268,8 +268,8 @@ namespace QuadaNex
                 try { done = Lic.SyncAllWire(); } catch (Exception) { }
                 try
                 {
-                    System.IO.Directory.CreateDirectory(Lic.AppData);
-                    System.IO.File.AppendAllText(System.IO.Path.Combine(Lic.AppData, "lansalio-refresh.log"), DateTime.Now.ToString("s") + "  refreshed " + done + " Wire licence image(s)\r\n");
+                    Directory.CreateDirectory(Lic.AppData);
+                    File.AppendAllText(Path.Combine(Lic.AppData, "lansalio-refresh.log"), DateTime.Now.ToString("s") + "  refreshed " + done + " Wire licence image(s)\r\n");
                 }
                 catch (Exception) { }
                 return 0;
@@ -281,7 +281,7 @@ namespace QuadaNex
             {
                 try
                 {
-                    System.IO.File.WriteAllText(args[1],
+                    File.WriteAllText(args[1],
                         "v1=" + Lic.MachineId + "\r\n"
                         + "v2=" + Lic.MachineIdV2 + "\r\n"
                         + "smbios=" + Lic.SmbiosUuidHex() + "\r\n");
@@ -304,7 +304,7 @@ namespace QuadaNex
                     // Placed far off screen so the capture happens without a visible window
                     // flashing up.
                     f.StartPosition = FormStartPosition.Manual; f.Location = new Point(-4000, -4000);
-                    var rv = new RowView(QuadaNex.Catalog.Load()[0], null) { Location = new Point(Ui.S(10), Ui.S(16)), Width = Ui.S(700) };
+                    var rv = new RowView(Catalog.Load()[0], null) { Location = new Point(Ui.S(10), Ui.S(16)), Width = Ui.S(700) };
                     f.Controls.Add(rv); f.Show(); rv.RefreshState(); Application.DoEvents();
                     var bmp = new Bitmap(f.ClientSize.Width, f.ClientSize.Height);
                     f.DrawToBitmap(bmp, new Rectangle(Point.Empty, f.ClientSize));
@@ -316,7 +316,7 @@ namespace QuadaNex
                 catch (Exception ex)
                 {
                     // Leave the reason next to the output so a failed preview can be diagnosed.
-                    System.IO.File.WriteAllText(args[1] + ".err.txt", ex.ToString());
+                    File.WriteAllText(args[1] + ".err.txt", ex.ToString());
                     return 1;
                 }
                 return 0;
@@ -325,27 +325,27 @@ namespace QuadaNex
             // Diagnostic: show the help dialog for a blocked install, then exit.
             if (args.Length > 0 && args[0] == "--test-blocked")
             {
-                QuadaNex.Lang.Init();
-                if (args.Length > 1) QuadaNex.Lang.Set(args[1]);
-                Dark.Tr = QuadaNex.Lang.T;
-                Dark.UiFont = delegate(float sz) { return QuadaNex.Ui.F(sz); };
-                try { QuadaNex.Program.SetProcessDPIAware(); } catch (Exception) { }
+                Lang.Init();
+                if (args.Length > 1) Lang.Set(args[1]);
+                Dark.Tr = Lang.T;
+                Dark.UiFont = delegate(float sz) { return Ui.F(sz); };
+                try { SetProcessDPIAware(); } catch (Exception) { }
                 Application.EnableVisualStyles();
-                using (var hub = new QuadaNex.HubForm())
+                using (var hub = new HubForm())
                     hub.BlockedHelp(null, "blk.install", new UnauthorizedAccessException(@"Access to the path 'C:\Users\you\Documents\Resolume Arena\Extra Effects\LANSALIO Goldfish\LANSALIOGoldfish.dll' is denied."));
                 return 0;
             }
 
-            // Design-preview override: point the Kit at a local Manager with --catalog <url>
+            // Design-preview override: point the hub at a local catalog file with --catalog <file>
             // so a mock catalog renders without touching the live one. Stripped before anything else reads
             // the command line, and it switches the instance mutex to a unique name so a preview can run
-            // next to the installed Kit (which holds the real name).
-            if (args.Length >= 2 && args[0] == "--catalog") { QuadaNex.Feed.Override = args[1]; args = new string[0]; }
+            // next to the installed hub (which holds the real name).
+            if (args.Length >= 2 && args[0] == "--catalog") { Feed.Override = args[1]; args = new string[0]; }
 
             bool createdNew;
             // A preview takes a random mutex name, so it never counts as a second copy and never
             // signals or closes the installed one.
-            var gate = new System.Threading.Mutex(true, QuadaNex.Feed.Override.Length > 0 ? "LANSALIO_TOOLKIT_preview_" + Guid.NewGuid().ToString("N") : "LANSALIO_TOOLKIT_single_instance", out createdNew);
+            var gate = new Mutex(true, Feed.Override.Length > 0 ? "LANSALIO_TOOLKIT_preview_" + Guid.NewGuid().ToString("N") : "LANSALIO_TOOLKIT_single_instance", out createdNew);
             if (!createdNew)
             {
                 // Looked up by window title, so this finds the running hub only while its title
@@ -362,7 +362,7 @@ namespace QuadaNex
                     for (int tries = 0; tries < 50 && existing != IntPtr.Zero; tries++)
                     {
                         PostMessage(existing, 0x0010, IntPtr.Zero, IntPtr.Zero);   // WM_CLOSE
-                        System.Threading.Thread.Sleep(100);
+                        Thread.Sleep(100);
                         existing = FindWindow(null, "LANSALIO TOOLKIT");
                     }
                     try
@@ -399,21 +399,21 @@ namespace QuadaNex
                 string exe = Application.ExecutablePath;
                 // Only files named after this executable with an ".old" ending are removed, so
                 // other files in the folder are left alone.
-                foreach (string old in System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(exe), System.IO.Path.GetFileName(exe) + "*.old"))
+                foreach (string old in Directory.GetFiles(Path.GetDirectoryName(exe), Path.GetFileName(exe) + "*.old"))
                 {
-                    try { System.IO.File.Delete(old); }
+                    try { File.Delete(old); }
                     catch (Exception) { /* a process that still holds it exits any moment - the next start sweeps it */ }
                 }
             }
             catch (Exception) { }
             // Other start-up code depends on the language table being loaded first.
-            QuadaNex.Lang.Init();                 // before any window is created
-            Dark.Tr = QuadaNex.Lang.T;
-            Dark.UiFont = delegate(float sz) { return QuadaNex.Ui.F(sz); };   // every "MessageBox" shows our font
+            Lang.Init();                 // before any window is created
+            Dark.Tr = Lang.T;
+            Dark.UiFont = delegate(float sz) { return Ui.F(sz); };   // every "MessageBox" shows our font
             try
             {
-                QuadaNex.HubForm.Ctx = new ApplicationContext(new QuadaNex.HubForm());   // one place to close the app from
-                Application.Run(QuadaNex.HubForm.Ctx);
+                HubForm.Ctx = new ApplicationContext(new HubForm());   // one place to close the app from
+                Application.Run(HubForm.Ctx);
                 // Keeps the mutex reachable until the message loop ends; if it were collected
                 // earlier, the lock could be released while the app still runs.
                 GC.KeepAlive(gate);   // the single-instance lock holds for the life of the app
