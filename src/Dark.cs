@@ -174,10 +174,9 @@ namespace QuadaNex {
 
 	    public static void Apply(Form f) {
 	        f.BackColor = Bg; f.ForeColor = Text;
-	        EventHandler t = (o, e) => TitleBar(f);
 	        // Subscribing first means a handle created or recreated later also gets the dark title
 	        // bar.
-	        f.HandleCreated += t; if (f.IsHandleCreated) TitleBar(f);
+	        f.HandleCreated += (o, e) => TitleBar(f); if (f.IsHandleCreated) TitleBar(f);
 	        Walk(f);
 	    }
 

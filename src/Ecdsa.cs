@@ -1,6 +1,4 @@
-using System.IO;
 using System.Numerics;
-using System.Windows.Forms;
 using System.Security.Cryptography;
 
 namespace QuadaNex

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace QuadaNex {
@@ -259,9 +258,9 @@ namespace QuadaNex {
                                             Path.Combine(Lic.AppData, "lansalio-hub-links.txt") })
                 try {
                     if (!File.Exists(file)) continue;
-                    foreach (string wanted in File.ReadAllLines(file))
-                        if (wanted.Trim().StartsWith(name, StringComparison.OrdinalIgnoreCase))
-                            return wanted.Trim().Substring(name.Length).Trim();
+                    foreach (string line in File.ReadAllLines(file))
+                        if (line.Trim().StartsWith(name, StringComparison.OrdinalIgnoreCase))
+                            return line.Trim().Substring(name.Length).Trim();
                 } catch (Exception) { /* keep looking */ }
             return fallback;
         }
@@ -477,8 +476,8 @@ namespace QuadaNex {
             // must pass SafeLink or it is also cleared.
             if (d.ContainsKey("buy")) { string b = S(d, "buy"); i.Url = b.Length == 0 || SafeLink(b) ? b : ""; }
             // Video and preview are reset on every apply, so a missing key clears them.
-            string pr = S(d, "video"); i.Video = pr.Length > 0 && SafeLink(pr) ? pr : "";
-            string pg = S(d, "preview"); i.Preview = pg.Length > 0 && SafeLink(pg) ? pg : "";
+            string video = S(d, "video"); i.Video = video.Length > 0 && SafeLink(video) ? video : "";
+            string preview = S(d, "preview"); i.Preview = preview.Length > 0 && SafeLink(preview) ? preview : "";
             if ((v = S(d, "color")).Length > 0)
                 try { i.Accent = ColorTranslator.FromHtml(v); } catch (Exception) { }
             string ic = S(d, "icon"); Glyph g;

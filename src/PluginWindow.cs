@@ -193,7 +193,6 @@ namespace QuadaNex
 
                 // Status as text in its own line with the activation dot
                 // beside it.
-                using (Font sf = Ui.F(9f))
                 using (SolidBrush sb = new SolidBrush(row.StatusColor))
                     g.FillEllipse(sb, tx, Ui.S(104), Ui.S(8), Ui.S(8));
                 using (Font stf = Ui.F(9f, true))
@@ -257,11 +256,11 @@ namespace QuadaNex
                 add(Ui.T("help"), Ui.Dim, false, Ui.S(76), delegate { hub.Help(it, null); });
                 // Close is placed at the right edge independently of bx. It is also the Escape key
                 // target and returns Cancel.
-                Pill xx = Ui.Btn(Ui.T("b.close"), Ui.Dim, false);
-                xx.SetBounds(W - x - Ui.S(92), by, Ui.S(92), bh);
-                xx.DialogResult = DialogResult.Cancel;
-                Controls.Add(xx);
-                CancelButton = xx;
+                Pill close = Ui.Btn(Ui.T("b.close"), Ui.Dim, false);
+                close.SetBounds(W - x - Ui.S(92), by, Ui.S(92), bh);
+                close.DialogResult = DialogResult.Cancel;
+                Controls.Add(close);
+                CancelButton = close;
             }
             else if (it.IsBundle)
             {
@@ -279,11 +278,11 @@ namespace QuadaNex
                 if (!string.IsNullOrEmpty(it.Video)) add(Ui.T("b.video"), Ui.Azure, false, Ui.S(90),
                     delegate { HubForm.OpenLink(it.Video); });
                 add(Ui.T("help"), Ui.Dim, false, Ui.S(76), delegate { hub.Help(it, null); });
-                Pill xb = Ui.Btn(Ui.T("b.close"), Ui.Dim, false);
-                xb.SetBounds(W - x - Ui.S(92), by, Ui.S(92), bh);
-                xb.DialogResult = DialogResult.Cancel;
-                Controls.Add(xb);
-                CancelButton = xb;
+                Pill close = Ui.Btn(Ui.T("b.close"), Ui.Dim, false);
+                close.SetBounds(W - x - Ui.S(92), by, Ui.S(92), bh);
+                close.DialogResult = DialogResult.Cancel;
+                Controls.Add(close);
+                CancelButton = close;
             }
             else
             {
@@ -315,11 +314,11 @@ namespace QuadaNex
                 add(Ui.T("help"), Ui.Dim, false, Ui.S(76), delegate { hub.Help(it, null); });
                 // Up to six buttons can run into Close: the window then widens to hold them all.
                 if (bx + Ui.S(92) + x > W) { W = bx + Ui.S(92) + x; ClientSize = new Size(W, ClientSize.Height); }
-                Pill xc = Ui.Btn(Ui.T("b.close"), Ui.Dim, false);
-                xc.SetBounds(W - x - Ui.S(92), by, Ui.S(92), bh);
-                xc.DialogResult = DialogResult.Cancel;
-                Controls.Add(xc);
-                CancelButton = xc;
+                Pill close = Ui.Btn(Ui.T("b.close"), Ui.Dim, false);
+                close.SetBounds(W - x - Ui.S(92), by, Ui.S(92), bh);
+                close.DialogResult = DialogResult.Cancel;
+                Controls.Add(close);
+                CancelButton = close;
             }
         }
     }
