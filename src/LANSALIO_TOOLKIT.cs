@@ -258,9 +258,9 @@ namespace QuadaNex {
                                             Path.Combine(Lic.AppData, "lansalio-hub-links.txt") })
                 try {
                     if (!File.Exists(file)) continue;
-                    foreach (string line in File.ReadAllLines(file))
-                        if (line.Trim().StartsWith(name, StringComparison.OrdinalIgnoreCase))
-                            return line.Trim().Substring(name.Length).Trim();
+                    foreach (string wanted in File.ReadAllLines(file))
+                        if (wanted.Trim().StartsWith(name, StringComparison.OrdinalIgnoreCase))
+                            return wanted.Trim().Substring(name.Length).Trim();
                 } catch (Exception) { /* keep looking */ }
             return fallback;
         }

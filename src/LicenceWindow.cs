@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 
 
@@ -149,7 +148,7 @@ namespace QuadaNex
             // The plugin counts as activated only if at least one live licence file for its code
             // passes verification. Otherwise the status falls back to trial when it is installed,
             // or none when it is not.
-            bool act = Lic.LiveLicences(it.Code).Any(delegate (string p) { return Lic.VerifyFile(p, it.Code); });
+            bool act = System.Linq.Enumerable.Any(Lic.LiveLicences(it.Code), delegate (string p) { return Lic.VerifyFile(p, it.Code); });
             state.Text = Ui.T(act ? "l.st.act" : Installer.IsInstalled(it) ? "l.st.trial" : "l.st.none");
             state.ForeColor = act ? Ui.Green : Installer.IsInstalled(it) ? Ui.Amber : Ui.Dim;
         }
